@@ -31,4 +31,22 @@ public class MaleHaveTests
     {
         Assert.Equal(active ? "产出进度: 50%" : null, Raise(gendel, gender, milkable, 1).CompInspectStringExtra());
     }
+
+    [Fact]
+    public void HandlerGathersWhenFull()
+    {
+        DefDatabase.LoadMod(AppContext.GetData("EntryPointFileDirectoryPath") + "/..");
+        var giver = (WorkGiver_MaleHave)Activator.CreateInstance(DefDatabase.AllDefs.OfType<WorkGiverDef>().Single().giverClass);
+        Assert.Null(giver.JobOnThing(Raise(1, Male, true, 1).parent));
+        var handler = new Pawn();
+        var driver = giver.JobOnThing(Raise(1, Male, true, 2).parent).MakeDriver(handler);
+        for (int tick = 1; tick < 1000; tick++)
+        {
+            driver.Tick();
+        }
+        Assert.False(driver.done);
+        driver.Tick();
+        Assert.True(driver.done);
+        Assert.Equal(7, handler.carried.Single().stackCount);
+    }
 }
