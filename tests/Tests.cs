@@ -36,10 +36,10 @@ public class MaleHaveTests
     public void HandlerGathersWhenFull()
     {
         DefDatabase.LoadMod(AppContext.GetData("EntryPointFileDirectoryPath") + "/..");
-        var giver = (WorkGiver_MaleHave)Activator.CreateInstance(DefDatabase.AllDefs.OfType<WorkGiverDef>().Single().giverClass);
+        var giver = (WorkGiver_MaleHave)Activator.CreateInstance(DefDatabase.AllDefs.OfType<WorkGiverDef>().Single().giverClass)!;
         Assert.Null(giver.JobOnThing(Raise(1, Male, true, 1).parent));
         var handler = new Pawn();
-        var driver = giver.JobOnThing(Raise(1, Male, true, 2).parent).MakeDriver(handler);
+        var driver = giver.JobOnThing(Raise(1, Male, true, 2).parent)!.MakeDriver(handler);
         for (int tick = 1; tick < 1000; tick++)
         {
             driver.Tick();
